@@ -687,11 +687,11 @@ namespace ElveVio.X80Demo
 
 		private void txtMapRatio_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// Changes apply only on Enter (character 13), and the map redraws only when the value
-			// actually differs.
+			// Changes apply only on Enter (character 13), and the map redraws only when the text
+			// differs from the value in use; text that does not parse takes the fallback.
 			if (e.KeyChar == Convert.ToChar(13))
 			{
-				if (MapRatio != double.Parse(txtMapRatio.Text))
+				if (MapRatio.ToString() != txtMapRatio.Text)
 				{
 					try
 					{
@@ -713,7 +713,7 @@ namespace ElveVio.X80Demo
 		{
 			if (e.KeyChar == Convert.ToChar(13))
 			{
-				if (MapX0 != int.Parse(txtMapX0.Text))
+				if (MapX0.ToString() != txtMapX0.Text)
 				{
 					try
 					{
@@ -735,7 +735,7 @@ namespace ElveVio.X80Demo
 		{
 			if (e.KeyChar == Convert.ToChar(13))
 			{
-				if (MapY0 != int.Parse(txtMapY0.Text))
+				if (MapY0.ToString() != txtMapY0.Text)
 				{
 					try
 					{

@@ -112,6 +112,9 @@ namespace ElveVio.X80Demo
 		{
 			DataSetName = "PointSet";
 			Tables.Add(PointConfigTable);
+			// The form adds the rows itself. With an add-row line, Mono's DataGridView loses the first row added
+			// to an empty table, so the grid gets none.
+			PointConfigTable.DefaultView.AllowNew = false;
 		}
 
 		public PointConfigTableDataTable PointConfigTable { get; } = new PointConfigTableDataTable();

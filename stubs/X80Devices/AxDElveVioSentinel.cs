@@ -110,7 +110,7 @@ namespace AxELVEVIOSentinelCONTROLLib
 
 		static void Log(string command, params object[] args)
 		{
-			Console.WriteLine(command + " " + string.Join(" ", args));
+			Console.WriteLine(args.Length == 0 ? command : command + " " + string.Join(" ", args));
 		}
 
 		public short GetSensorSonar1() { return Input("SensorSonar1"); }
