@@ -129,13 +129,14 @@ namespace ElveVio.P2PSpeedDrive
 		{
 			double dx = target.TargetX - position.robotX;
 			double dy = target.TargetY - position.robotY;
+			double distance = Math.Sqrt(dx * dx + dy * dy);
 			double dirError = AnglePI(target.TargetDir - position.robotDir);
 			if (status == P2PServiceStatus.CMD_Start)
 			{
 				if (target.Forgetable && (DateTime.UtcNow - startTime).TotalSeconds > target.TargetTime)
 					status = P2PServiceStatus.CMD_END;
-				else if (Math.Sqrt(dx * dx + dy * dy) > target.TargetTolerance)
-					return DriveCommand(position, mapData, Math.Sqrt(dx * dx + dy * dy), Math.Atan2(dy, dx));
+				else if (distance > target.TargetTolerance)
+					return DriveCommand(position, mapData, distance, Math.Atan2(dy, dx));
 				else
 					status = P2PServiceStatus.CMD_Turn;
 			}
