@@ -118,10 +118,10 @@ namespace ElveVio.Constellation
 				return false;
 			}
 
-			receiveThread.Start();
 			// Connected is static, and so is clientSocket, so every BelmeTec instance shares one
 			// connection state.
 			Connected = true;
+			receiveThread.Start();
 	
 			setOver = false;
            

@@ -43,6 +43,7 @@ namespace ElveVio.Tests
 			beacons.transponderSet[1] = new BelmeTec.ElveVioTransponderPosition { PosX = 0, PosY = 0, PosZ = 1.5 };
 			beacons.transponderSet[2] = new BelmeTec.ElveVioTransponderPosition { PosX = 3, PosY = 0, PosZ = 1.5 };
 			Assert.True(constellation.SetTransponder(beacons));
+			typeof(BelmeTec).GetField("Connected", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 			Assert.True(constellation.Init("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
 			device = listener.AcceptSocket();
 		}
