@@ -136,9 +136,11 @@ namespace ElveVio.Constellation
 			if (initialized)
             {
 				setOver = true;
+				Connected = false;
 				if (receiveThread != null)
 					receiveThread.Abort();
-				clientSocket.Close();
+				if (clientSocket != null)
+					clientSocket.Close();
 
 				System.Threading.Thread.Sleep(100);
 				
@@ -168,7 +170,9 @@ namespace ElveVio.Constellation
 					// timeout is also reported through ServiceCallback.
 					clientSocket.ReceiveTimeout = 1;
                     recvNum = clientSocket.Receive(receiveBuffer, receiveBuffer.Length, SocketFlags.None);
-					
+					// Receive returns 0 without a timeout only when the system has closed the link.
+					if (recvNum == 0)
+						Connected = false;
 				}
 				catch (Exception e)
 				{

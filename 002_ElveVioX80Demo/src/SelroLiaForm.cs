@@ -312,7 +312,14 @@ namespace ElveVio.X80Demo
 
 			
 			string appPath = System.Environment.CurrentDirectory;
-			_servoConfig.ReadXml(appPath + "\\servoconfig.xml");
+			try
+			{
+				_servoConfig.ReadXml(appPath + "\\servoconfig.xml");
+			}
+			catch
+			{
+				MessageBox.Show("Unable to find servo configure file");
+			}
 
 			int servoConfigCount = _servoConfig.ServoConfigDataTable.Count;
 			if (servoConfigCount == ServoNum)
@@ -796,6 +803,9 @@ namespace ElveVio.X80Demo
 			}
 			else
 			{
+				// A wander or joystick drive may have bound the grid to its own point; the task's
+				// points are read from the grid.
+				dataGridViewPointConfig.DataSource = pointSet.PointConfigTable;
 				// Only the first point is sent here. tmrControl sends the rest, so the timer is
 				// needed only when there is more than one point.
 				P2PTaskPointNum = pointSet.PointConfigTable.Count;
@@ -944,6 +954,9 @@ namespace ElveVio.X80Demo
 		#region Servo Control
 		private void btnHeadReset_Click(object sender, EventArgs e)
 		{
+			// Without a usable servoconfig.xml the head is left where it is, as at start.
+			if (servoConfigSet[0] == null)
+				return;
 			trackBarHeadPan.Value = servoConfigSet[1].Ini;
 			trackBarHeadTilt.Value = servoConfigSet[0].Ini;
 			motionControl.ServoTimeCtrAll((short)trackBarHeadTilt.Value, (short)trackBarHeadPan.Value, NOCONTROL, NOCONTROL, NOCONTROL, NOCONTROL, 2000);
@@ -951,6 +964,8 @@ namespace ElveVio.X80Demo
 		}
 		private void btnHeadDemo_Click(object sender, EventArgs e)
 		{
+			if (servoConfigSet[0] == null)
+				return;
 			ServoDemoStep = 0;
 			
 			motionControl.ServoTimeCtrAll((short)trackBarHeadTilt.Value, (short)trackBarHeadPan.Value, NOCONTROL, NOCONTROL, NOCONTROL, NOCONTROL, 2000);
@@ -1364,8 +1379,14 @@ namespace ElveVio.X80Demo
 				g.DrawArc(Pens.Black, maxWidth / 2 + x1, 0, -2 * x1, maxHeight, 90, 180);
 			}
 
+			g.Dispose();
+			p.Dispose();
+			pnlbrush.Dispose();
 			//After the graphics object is complete, put it in the picture box.
+			Image oldImage = picJoystick.Image;
 			picJoystick.Image = joystick;
+			if (oldImage != null)
+				oldImage.Dispose();
 		}
 
 		#endregion
@@ -1491,8 +1512,15 @@ namespace ElveVio.X80Demo
             int Dirx1 = ((int)((int)(maxWidth / 2 - (robotRadius + 5) * Math.Sin(robotPosition.robotDir))));
             int Diry1 = ((int)((int)(maxHeight / 2 - (robotRadius + 5) * Math.Cos(robotPosition.robotDir))));
 			g.DrawLine(whitePen, maxWidth / 2, maxHeight / 2, Dirx1, Diry1);
+			g.Dispose();
+			p.Dispose();
+			whitePen.Dispose();
+			whiteBrush.Dispose();
 			//After the graphics object is complete, put it in the picture box.
+			Image oldImage = picSensorMap.Image;
 			picSensorMap.Image = joystick;
+			if (oldImage != null)
+				oldImage.Dispose();
 
 			// Map bins are forwarded so the P2P drive can use them together with the current pose.
 			sendMapData.Polar_Bin_Map = data.Polar_Bin_Map;
@@ -1701,8 +1729,15 @@ namespace ElveVio.X80Demo
             int Dirx1 = ((int)((int)(maxWidth / 2 - (robotRadius + 5) * Math.Sin(robotPosition.robotDir))));
             int Diry1 = ((int)((int)(maxHeight / 2 - (robotRadius + 5) * Math.Cos(robotPosition.robotDir))));
             g.DrawLine(whitePen, maxWidth / 2, maxHeight / 2, Dirx1, Diry1);
+            g.Dispose();
+            p.Dispose();
+            whitePen.Dispose();
+            whiteBrush.Dispose();
             //After the graphics object is complete, put it in the picture box.
+            Image oldImage = pictureBoxRobot.Image;
             pictureBoxRobot.Image = joystick;
+            if (oldImage != null)
+                oldImage.Dispose();
 
             int tmpColor = MapY0 - ((int)(robotPosition.robotX / MapRatio * (double)VRes / 0.0254));
             int tmpRow = MapX0 - ((int)(robotPosition.robotY / MapRatio * (double)HRes / 0.0254));

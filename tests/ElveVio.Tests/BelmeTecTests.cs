@@ -110,6 +110,19 @@ namespace ElveVio.Tests
 			lock (services)
 				Assert.Equal(new[] { "Connecting with Constellation", "Conneted with Constellation System", "DisConneted with Constellation" },
 					services.FindAll(msg => !msg.StartsWith("Socket Info:")));
+
+			// A program whose first Init is given a bad address has made no socket yet; ShutDown still ends cleanly.
+			typeof(BelmeTec).GetField("clientSocket", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			Assert.False(constellation.Init("no address", 5050));
+			constellation.ShutDown();
+		}
+
+		[Fact]
+		public void LinkClosedByTheSystem_CountsAsLost()
+		{
+			device.Close();
+			Thread.Sleep(500);
+			Assert.False(constellation.setTransponderID(1, 2, 3, 4));
 		}
 
 		[Fact]

@@ -24,11 +24,17 @@ namespace ElveVio.Tests
 		public readonly StringWriter Commands = new StringWriter();
 		readonly TextWriter stdout = Console.Out;
 
-		public RunningForm(string robotInput = "")
+		/// <summary>Without the servo config, the message box that Load shows about it is answered.</summary>
+		public RunningForm(string robotInput = "", bool servoConfig = true)
 		{
 			Directory.CreateDirectory(WorkDir);
 			foreach (string file in new[] { "IrSensorConfig.xml", "UsSensorConfig.xml", "servoconfig.xml" })
 				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(WorkDir, file), true);
+			if (!servoConfig)
+			{
+				File.Delete(Path.Combine(WorkDir, "servoconfig.xml"));
+				AnswerMessageBox();
+			}
 			File.WriteAllText(Path.Combine(WorkDir, "robot.txt"), robotInput);
 			Joystick("0 0");
 			Environment.CurrentDirectory = WorkDir;
@@ -106,6 +112,26 @@ namespace ElveVio.Tests
 				timer.Stop();
 				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Members).GetValue(dialog)).Text = file;
 				typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Members).Invoke(dialog, new object[] { null, EventArgs.Empty });
+			};
+			timer.Start();
+		}
+
+		/// <summary>Closes the next message box, from inside its modal loop.</summary>
+		static void AnswerMessageBox()
+		{
+			Timer timer = new Timer();
+			timer.Interval = 300;
+			timer.Tick += delegate
+			{
+				timer.Stop();
+				foreach (Form open in Application.OpenForms)
+				{
+					if (!(open is SelroLiaForm))
+					{
+						open.Close();
+						return;
+					}
+				}
 			};
 			timer.Start();
 		}

@@ -341,7 +341,7 @@ namespace ElveVio.Tests
 		}
 
 		[Fact]
-		public void WanderTask_KeepsDrivingAheadUntilStop()
+		public void WanderTask_KeepsDrivingAheadUntilStop_AndAP2PTaskAfterItDrivesItsOwnPoint()
 		{
 			using (RunningForm run = new RunningForm())
 			{
@@ -354,6 +354,13 @@ namespace ElveVio.Tests
 				double x = run.Pose()[0];
 				run.Pump(500);
 				Assert.Equal(x, run.Pose()[0]);
+
+				// A P2P task afterwards drives the form's own point, 1 m behind the origin, not the wander target.
+				run.Get<ComboBox>("comboBoxP2PTask").SelectedIndex = 0;
+				run.Click("btnP2PGo_Click");
+				Assert.Equal(-1.0, run.Get<DataGridView>("dataGridViewPointConfig").Rows[0].Cells[0].Value);
+				Assert.True(run.Pump(3000, () => run.Pose()[0] < x - 0.1));
+				run.Click("btnP2PStop_Click");
 			}
 		}
 
@@ -392,7 +399,7 @@ namespace ElveVio.Tests
 		}
 
 		[Fact]
-		public void HeadControl_SlidersResetAndDemo()
+		public void HeadControl_SlidersResetAndDemo_AndWithoutServoConfigTheHeadIsLeftAlone()
 		{
 			using (RunningForm run = new RunningForm())
 			{
@@ -407,6 +414,15 @@ namespace ElveVio.Tests
 				run.Click("btnHeadDemo_Click");
 				run.Click("tmrServoDemo_Tick");
 				Assert.EndsWith("ServoTimeCtrAll 2000 1500" + NoControl + " 1500" + Environment.NewLine, run.Commands.ToString());
+			}
+			// Without servoconfig.xml the form still starts, and Reset and Demo leave the head alone.
+			using (RunningForm run = new RunningForm("", false))
+			{
+				run.Click("btnHeadReset_Click");
+				run.Click("btnHeadDemo_Click");
+				Assert.DoesNotContain("Exception", run.Commands.ToString());
+				Assert.DoesNotContain("ServoTimeCtrAll", run.Commands.ToString());
+				Assert.False(run.Get<Timer>("tmrServoDemo").Enabled);
 			}
 		}
 
