@@ -66,7 +66,7 @@ namespace ElveVio.X80Demo
 			}
 		}
 		/// <summary>
-		/// Per-motor feedback and the protection state that StucKHeatDetect derives from it on
+		/// Per-motor feedback and the protection state that StuckHeatDetect derives from it on
 		/// every motor sensor event.
 		/// </summary>
 		public class MotorState
@@ -182,7 +182,7 @@ namespace ElveVio.X80Demo
 			robotInfo.MotorDir = 1;
 			// One wheel turn is taken as 1200 encoder counts. Every distance and angle conversion
 			// in this form scales by this value.
-			robotInfo.OneCircleCount = BatteryTemperatureLM;
+			robotInfo.OneCircleCount = 1200;
 			robotInfo.WheelRadius = 0.0825;
 			// Distance between the wheels in metres. Heading change is computed as (rightDis -
 			// leftDis) / WheelDis.
@@ -418,7 +418,7 @@ namespace ElveVio.X80Demo
 			// Odometry runs before protection. Both use the encoder and current values stored just
 			// above.
 			encoderGps();
-			StucKHeatDetect();
+			StuckHeatDetect();
 		}
 		#endregion
 
@@ -1509,8 +1509,8 @@ namespace ElveVio.X80Demo
 			whitePen.Color = Color.Red;
 			whitePen.Width = 2.0f;
 
-            int Dirx1 = ((int)((int)(maxWidth / 2 - (robotRadius + 5) * Math.Sin(robotPosition.robotDir))));
-            int Diry1 = ((int)((int)(maxHeight / 2 - (robotRadius + 5) * Math.Cos(robotPosition.robotDir))));
+            int Dirx1 = (int)(maxWidth / 2 - (robotRadius + 5) * Math.Sin(robotPosition.robotDir));
+            int Diry1 = (int)(maxHeight / 2 - (robotRadius + 5) * Math.Cos(robotPosition.robotDir));
 			g.DrawLine(whitePen, maxWidth / 2, maxHeight / 2, Dirx1, Diry1);
 			g.Dispose();
 			p.Dispose();
@@ -1547,7 +1547,7 @@ namespace ElveVio.X80Demo
 				// A jump of more than 16384 counts is treated as encoder wraparound. For example,
 				// going from 32700 to 100 is taken as +167, not -32600, and 167 counts is 167 /
 				// 1200 * 2π * 0.0825 ≈ 0.072 m.
-				if (Math.Abs(leftDis) > 0x4000)
+				if (Math.Abs(leftDis) > ENCODERHALFRANGE)
 				{
 					if (leftCnt >= preLeftWheelPos)
 						leftDis = leftCnt - preLeftWheelPos - ENCODERFULLRANGE;
@@ -1561,7 +1561,7 @@ namespace ElveVio.X80Demo
 				leftDis = (-robotInfo.MotorDir) * leftDis * robotInfo.WheelRadius;
 
 				rightDis = (rightCnt - preRightWheelPos);
-				if (Math.Abs(rightDis) > 0x4000)
+				if (Math.Abs(rightDis) > ENCODERHALFRANGE)
 				{
 					if (rightCnt >= preRightWheelPos)
 						rightDis = rightCnt - preRightWheelPos - ENCODERFULLRANGE;
@@ -1691,10 +1691,10 @@ namespace ElveVio.X80Demo
 					double tmpY = row.TargetY;
 					// The inverse of the click conversion. World X moves up the screen and world Y
 					// moves left.
-					int tmpColor = MapY0 - (int)((tmpX / MapRatio * (double)VRes / 0.0254));
-					int tmpRow = MapX0 - (int)((tmpY / MapRatio * (double)HRes / 0.0254));
+					int pixelY = MapY0 - (int)((tmpX / MapRatio * VRes / 0.0254));
+					int pixelX = MapX0 - (int)((tmpY / MapRatio * HRes / 0.0254));
 
-					g.FillEllipse(whiteBrush, tmpRow - 2, tmpColor - 2, 4, 4);					
+					g.FillEllipse(whiteBrush, pixelX - 2, pixelY - 2, 4, 4);					
 				}				
 			}
 			
@@ -1726,8 +1726,8 @@ namespace ElveVio.X80Demo
             int robotRadius = 10;
             g.FillEllipse(whiteBrush, maxWidth / 2 - robotRadius, maxHeight / 2 - robotRadius, robotRadius * 2, robotRadius * 2);
 
-            int Dirx1 = ((int)((int)(maxWidth / 2 - (robotRadius + 5) * Math.Sin(robotPosition.robotDir))));
-            int Diry1 = ((int)((int)(maxHeight / 2 - (robotRadius + 5) * Math.Cos(robotPosition.robotDir))));
+            int Dirx1 = (int)(maxWidth / 2 - (robotRadius + 5) * Math.Sin(robotPosition.robotDir));
+            int Diry1 = (int)(maxHeight / 2 - (robotRadius + 5) * Math.Cos(robotPosition.robotDir));
             g.DrawLine(whitePen, maxWidth / 2, maxHeight / 2, Dirx1, Diry1);
             g.Dispose();
             p.Dispose();
@@ -1739,14 +1739,14 @@ namespace ElveVio.X80Demo
             if (oldImage != null)
                 oldImage.Dispose();
 
-            int tmpColor = MapY0 - ((int)(robotPosition.robotX / MapRatio * (double)VRes / 0.0254));
-            int tmpRow = MapX0 - ((int)(robotPosition.robotY / MapRatio * (double)HRes / 0.0254));
+            int pixelY = MapY0 - ((int)(robotPosition.robotX / MapRatio * VRes / 0.0254));
+            int pixelX = MapX0 - ((int)(robotPosition.robotY / MapRatio * HRes / 0.0254));
             // Keeps the robot icon within the map picture box.
-            tmpRow = tmpRow < robotRadius ? robotRadius : tmpRow;
-            tmpRow = tmpRow > pictureBoxMap.Width ? pictureBoxMap.Width : tmpRow;
-            tmpColor = tmpColor < robotRadius ? robotRadius : tmpColor;
-            tmpColor = tmpColor > pictureBoxMap.Height ? pictureBoxMap.Height : tmpColor;
-            pictureBoxRobot.Location = new Point(pictureBoxMap.Location.X + tmpRow - robotRadius, pictureBoxMap.Location.Y + tmpColor - robotRadius);
+            pixelX = pixelX < robotRadius ? robotRadius : pixelX;
+            pixelX = pixelX > pictureBoxMap.Width ? pictureBoxMap.Width : pixelX;
+            pixelY = pixelY < robotRadius ? robotRadius : pixelY;
+            pixelY = pixelY > pictureBoxMap.Height ? pictureBoxMap.Height : pixelY;
+            pictureBoxRobot.Location = new Point(pictureBoxMap.Location.X + pixelX - robotRadius, pictureBoxMap.Location.Y + pixelY - robotRadius);
         	}
 		#endregion
 
@@ -1824,7 +1824,7 @@ namespace ElveVio.X80Demo
 		#endregion
 
 		#region protect stuck and heat
-		private void StucKHeatDetect()
+		private void StuckHeatDetect()
 		{
 			// Above 0.7 A the accumulator grows by 1.5 per amp over the limit on each event. Below
 			// it, the accumulator drains by 0.5 per amp under, to a floor of 0. At 1.7 A, reaching
