@@ -238,7 +238,7 @@ namespace ElveVio.Constellation
                                 // still removed from the buffer below.
                                 if (((EndPos - StartPos) == (this.packLen + HEADTAILLEN - 2)))
                                 {
-									if (decodeBuffer[StartPos + DIDPOS] == (byte)GPSSENSOR && (StartPos + DATAPOS + 22) <= decodeBuffer.Length)
+									if (decodeBuffer[StartPos + DIDPOS] == GPSSENSOR && (StartPos + DATAPOS + 22) <= decodeBuffer.Length)
                                     {
                                         // A byte equal to PINGPACKAGE in either half marks the
                                         // compass as not updated, and gpsCompass becomes -1;
@@ -278,7 +278,7 @@ namespace ElveVio.Constellation
                                         }
                                         for (int i = 0; i < 4; i++)
                                         {
-                                            sensorMsg.transponderID[i] = (int)(decodeBuffer[StartPos + DATAPOS + 16 + i]);
+                                            sensorMsg.transponderID[i] = decodeBuffer[StartPos + DATAPOS + 16 + i];
 
                                         }
                                         
@@ -733,8 +733,8 @@ namespace ElveVio.Constellation
 			if ((id1>0)&&(id1<=255)&&(id2>0)&&(id2<=255)&&(id3>0)&&(id3<=255)&&(id4>0)&&(id4<=255))
 			{
 				Buffer = new byte [13];
-				Buffer[0]=94;
-				Buffer[1]=2;
+				Buffer[0]=STX0;
+				Buffer[1]=STX1;
 				Buffer[2]=0x05;//length = sensorPayLoadLen+1
 				Buffer[3]=(byte)(SeqNo & 0xff);
                 Buffer[4]=DID_SETCONSTELLATIONID;
@@ -745,8 +745,8 @@ namespace ElveVio.Constellation
 				Buffer[9]=(byte)(id4 & 0xff);
 				Buffer[10]=0;//crc
     	        
-				Buffer[11]=94;
-				Buffer[12]=13;
+				Buffer[11]=ETX0;
+				Buffer[12]=ETX1;
 				
 				// The CRC must be computed after every other byte is in place. It covers indices 2
 				// up to 9, skipping the start marker and the CRC and end-marker bytes.
@@ -807,8 +807,6 @@ namespace ElveVio.Constellation
 			byte mask;
 
 			byte bit;
-
-			byte shifted;
 
 			byte neighbor;
 			int len;
